@@ -1,10 +1,5 @@
 using System;
 using CCWin;
-using CCWin.SkinClass;
-using CCWin.SkinControl;
-using CCWin.Win32.Const;
-using CCWin.Win32;
-using CCWin.Win32.Enum;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
