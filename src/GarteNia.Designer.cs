@@ -27,6 +27,7 @@ namespace GarteNia
             this.Name = "GarteNia";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "星光影院飞屏助手";
+            this.Load += new System.EventHandler(this.GarteNia_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.GarteNia_FormClosed);
             this.ResumeLayout(false);
 

@@ -12,5 +12,14 @@ namespace GarteNia.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("/tmp/GarteNiaScreen")]
+        public string ScreenVideoPath {
+            get {
+                return ((string)(this["ScreenVideoPath"]));
+            }
+        }
     }
 }

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using GarteNia.Properties;
 using Xunit;
 using MainWindow = global::GarteNia.GarteNia;
 
@@ -31,6 +32,32 @@ namespace GarteNia.Tests
         static T Field<T>(object target, string field)
         {
             return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        static IEnumerable<T> Find<T>(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is T)
+                {
+                    yield return (T)(object)control;
+                }
+                foreach (T child in Find<T>(control))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        static void WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(condition());
         }
 
         [Fact]
@@ -72,6 +99,37 @@ namespace GarteNia.Tests
                 Assert.False(welcome.Visible);
                 MainWindow main = Application.OpenForms.OfType<MainWindow>().Single();
                 Assert.True(main.Visible);
+                main.Close();
+            }
+        }
+    
+        [Fact]
+        public void SendCopiesOnlyCheckedVideosToScreenFolder()
+        {
+            string screen = Path.Combine(ConfigPath, "screen");
+            Settings.Default["ScreenVideoPath"] = screen;
+            string first = Path.Combine(ConfigPath, "first.mp4");
+            string second = Path.Combine(ConfigPath, "second.mp4");
+            byte[] data = new byte[3 * 1024 * 1024 + 5];
+            new Random(1).NextBytes(data);
+            File.WriteAllBytes(first, data);
+            File.WriteAllBytes(second, new byte[10]);
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                Call(main, "AddVideos", (object)new[] { first, second });
+                SelectVideoItem[] items = Find<SelectVideoItem>(main).ToArray();
+                Assert.Equal(2, items.Length);
+                Call(items[1].pic, "OnClick", EventArgs.Empty);
+                Assert.NotEqual(items[0].labBtn_Select.BackColor, items[1].labBtn_Select.BackColor);
+
+                Label btn_send = Field<Label>(main, "btn_send");
+                Call(main, "btn_send_Click", null, EventArgs.Empty);
+                WaitFor(() => btn_send.Enabled);
+                Assert.Equal(new[] { Path.Combine(screen, "first.mp4") }, Directory.GetFiles(screen));
+                Assert.Equal(data, File.ReadAllBytes(Path.Combine(screen, "first.mp4")));
+                VideoItem sent = Find<VideoItem>(main).Single();
+                Assert.Equal(sent.pro.Maximum, sent.pro.Value);
                 main.Close();
             }
         }
