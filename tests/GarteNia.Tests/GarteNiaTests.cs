@@ -133,5 +133,46 @@ namespace GarteNia.Tests
                 main.Close();
             }
         }
+    
+        [Fact]
+        public void NewerVersionIsDownloadedAndShownSameVersionIsNot()
+        {
+            string installer = Path.Combine(ConfigPath, "GarteNiaSetup.exe");
+            File.WriteAllText(installer, "setup");
+            string answer = Path.Combine(ConfigPath, "version.txt");
+            Settings.Default["UpdateUrl"] = new Uri(answer).AbsoluteUri;
+            string downloaded = Path.Combine(ConfigPath, "GarteNiaUpdate", "GarteNiaSetup.exe");
+            try
+            {
+                File.WriteAllText(answer, Application.ProductVersion + "\n" + new Uri(installer).AbsoluteUri + "\n");
+                using (MainWindow main = new MainWindow())
+                {
+                    main.Show();
+                    DateTime end = DateTime.Now.AddSeconds(3);
+                    while (DateTime.Now < end)
+                    {
+                        Application.DoEvents();
+                    }
+                    Assert.False(File.Exists(downloaded));
+                    Assert.Empty(Application.OpenForms.OfType<Update>());
+                    main.Close();
+                }
+
+                File.WriteAllText(answer, "99.0.1\n" + new Uri(installer).AbsoluteUri + "\n");
+                using (MainWindow main = new MainWindow())
+                {
+                    main.Show();
+                    WaitFor(() => Application.OpenForms.OfType<Update>().Any());
+                    Assert.Equal("setup", File.ReadAllText(downloaded));
+                    Update update = Application.OpenForms.OfType<Update>().Single();
+                    Assert.Contains(Find<Label>(update), label => label.Text == "版本号：99.0.1");
+                    main.Close();
+                }
+            }
+            finally
+            {
+                File.Delete(answer);
+            }
+        }
     }
 }
