@@ -17,6 +17,8 @@ namespace GarteNia.Tests
     {
         static readonly string ConfigPath = Path.Combine(Path.GetTempPath(), "GarteNiaTests" + Guid.NewGuid().ToString("N"));
 
+        static readonly string ProgramVersion = typeof(MainWindow).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
+
         static GarteNiaTests()
         {
             // 程序的数据目录（Mono 下为 XDG_CONFIG_HOME）指向临时目录
@@ -144,7 +146,7 @@ namespace GarteNia.Tests
             string downloaded = Path.Combine(ConfigPath, "GarteNiaUpdate", "GarteNiaSetup.exe");
             try
             {
-                File.WriteAllText(answer, Application.ProductVersion + "\n" + new Uri(installer).AbsoluteUri + "\n");
+                File.WriteAllText(answer, ProgramVersion + "\n" + new Uri(installer).AbsoluteUri + "\n");
                 using (MainWindow main = new MainWindow())
                 {
                     main.Show();
@@ -173,6 +175,24 @@ namespace GarteNia.Tests
             {
                 File.Delete(answer);
             }
+        }
+    
+        [Fact]
+        public void ClosingMainWindowAppendsOneStatisticsLine()
+        {
+            string file = Path.Combine(ConfigPath, "Statistics.csv");
+            int before = File.Exists(file) ? File.ReadAllLines(file).Length : 0;
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                main.Close();
+            }
+            string[] lines = File.ReadAllLines(file);
+            Assert.Equal(before + 1, lines.Length);
+            string[] fields = lines.Last().Split(',');
+            Assert.Equal(4, fields.Length);
+            Assert.Equal(ProgramVersion, fields[1]);
+            Assert.True(DateTime.Parse(fields[3]) >= DateTime.Parse(fields[2]));
         }
     }
 }
