@@ -26,9 +26,9 @@ namespace GarteNia.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", ConfigPath);
         }
 
-        static object Call(object target, string method, params object[] args)
+        static void Call(object target, string method, params object[] args)
         {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
         static T Field<T>(object target, string field)
@@ -151,10 +151,7 @@ namespace GarteNia.Tests
                 {
                     main.Show();
                     DateTime end = DateTime.Now.AddSeconds(3);
-                    while (DateTime.Now < end)
-                    {
-                        Application.DoEvents();
-                    }
+                    WaitFor(() => DateTime.Now >= end);
                     Assert.False(File.Exists(downloaded));
                     Assert.Empty(Application.OpenForms.OfType<Update>());
                     main.Close();
