@@ -136,6 +136,10 @@ namespace GarteNia
                 this.components.Dispose();
 
             }
+            if (disposing)
+            {
+                font.Dispose();
+            }
             base.Dispose(disposing);
         }
 

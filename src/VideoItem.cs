@@ -102,6 +102,10 @@ namespace GarteNia
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                font.Dispose();
+            }
             base.Dispose(disposing);
         }
 
