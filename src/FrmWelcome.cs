@@ -199,7 +199,7 @@ namespace GarteNia
             {
                 lab[i].BackColor = ColorTranslator.FromHtml("#8cdfff");
             }
-            if (index == 3)
+            if (index == images.Length)
             {
                 index = 0;
             }
@@ -213,7 +213,7 @@ namespace GarteNia
             index--;
             if (index == -1)
             {
-                index = 2;
+                index = images.Length - 1;
             }
             if (index == 0)
             {
